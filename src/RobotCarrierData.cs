@@ -33,8 +33,10 @@ namespace RobotDataN
                     {
                         checkExist = true;
                         // The old layout's slot list is emptied before the swap, so any caller
-                        // still holding the old object sees no positions afterwards.
-                        _myRobotPos[i].ClearPos();
+                        // still holding the old object sees no positions afterwards; the same
+                        // layout set again is kept as it is.
+                        if (_myRobotPos[i] != temp)
+                            _myRobotPos[i].ClearPos();
                         _myRobotPos[i] = temp;
 
                         break;

@@ -36,8 +36,9 @@ namespace RobotDataN
         public bool SetRobotControlData(List<RobotControlPosAll> temp)
         {
             // The passed list becomes the stored list itself, so later changes by the caller show
-            // up here and the reverse.
-            _robotControlData.Clear();
+            // up here and the reverse. The old list is emptied unless it is the one passed.
+            if (_robotControlData != temp)
+                _robotControlData.Clear();
             _robotControlData = temp;
             return true;
         }
@@ -53,10 +54,12 @@ namespace RobotDataN
                 if (_robotControlData[i]._name == name)
                 {
                     
-                    // The old entry's lists are emptied before the swap, so other holders of the
-                    // old object lose its positions.
-                    _robotControlData[i]._robotAllPos.ClearPos();
-                    _robotControlData[i]._robotControlPos.Clear();
+                    // The old entry's lists that the new entry does not share are emptied before
+                    // the swap, so other holders of the old object lose those positions.
+                    if (_robotControlData[i]._robotAllPos != temp._robotAllPos)
+                        _robotControlData[i]._robotAllPos.ClearPos();
+                    if (_robotControlData[i]._robotControlPos != temp._robotControlPos)
+                        _robotControlData[i]._robotControlPos.Clear();
                     _robotControlData[i] = temp;
                     break;
                 }
@@ -71,7 +74,8 @@ namespace RobotDataN
             {
                 if (_robotControlData[i]._name == name)
                 {
-                    _robotControlData[i]._robotAllPos.ClearPos();
+                    if (_robotControlData[i]._robotAllPos != temp)
+                        _robotControlData[i]._robotAllPos.ClearPos();
                     // Only this entry's own list is replaced; its per-Type lists stay as they
                     // were.
                     _robotControlData[i]._robotAllPos = temp;
@@ -93,7 +97,8 @@ namespace RobotDataN
                     {
                         if (_robotControlData[i]._robotControlPos[j].Type == type)
                         {
-                            _robotControlData[i]._robotControlPos[j].ClearPos();
+                            if (_robotControlData[i]._robotControlPos[j] != temp)
+                                _robotControlData[i]._robotControlPos[j].ClearPos();
                             _robotControlData[i]._robotControlPos[j] = temp;
                             break;
                         }

@@ -71,6 +71,11 @@ public class RobotCarrierTests
         Assert.Equal(2, data.RobotCarrierPosTypeCount());
         Assert.Equal(5, data.GetRobotPos("A", 0, 0).RbPosX);
         Assert.False(old.SetRobotPos(0, 0, new RobotPos()));
+
+        // the stored layout, edited and set again, keeps its slots
+        replacement.SetRobotPos(0, 0, new RobotPos { RbPosX = 6 });
+        data.SetRobotPos(replacement);
+        Assert.Equal(6, data.GetRobotPos("A", 0, 0).RbPosX);
     }
 
     [Fact]

@@ -84,6 +84,20 @@ public class RobotControlTests
     }
 
     [Fact]
+    public void StoredObjectsSetAgainKeepTheirPoints()
+    {
+        RobotControlData data = Data();
+        data.SetRobotControlData(data.GetRobotControlData());
+        data.SetRobotControlData("R1", data.GetRobotControlData("R1"));
+        data.SetRobotControlData("R1", data.GetRobotControlData("R1")._robotAllPos);
+        data.SetRobotControlData("R1", "Pick", data.GetRobotControlData("R1", "Pick"));
+
+        Assert.Equal(new double[] { 1, 2, 3 }, Xs(data.GetRobotControlData("R1")._robotAllPos));
+        Assert.Equal(new double[] { 10, 11, 12 }, Xs(data.GetRobotControlData("R1", "Pick")));
+        Assert.Equal(new double[] { 20 }, Xs(data.GetRobotControlData("R1", "Place")));
+    }
+
+    [Fact]
     public void ClearEmptiesMainListOrOneTypeOnly()
     {
         RobotControlData data = Data();
