@@ -156,7 +156,6 @@ namespace RobotDataN
         //可獲得單一Know Die Pos
         public RobotPos GetRobotPos(int x, int y)
         {
-            RobotPos temp = new RobotPos();
             // Slot index is y * XLength + x, so with XLength 5, column 2 of row 3 is index 17. An
             // index past the filled slots throws.
             return _robotCarrierPos[y * _xLength + x];
