@@ -296,9 +296,9 @@ namespace RobotDataN
         /// Removing shifts all later positions down by one, so stored indexes after it point one
         /// place further on.
         /// </summary>
-        public void RemoveRobotPos(int tempPos)
+        public void RemoveRobotPos(int index)
         {
-            _robotControlPos.RemoveAt(tempPos);
+            _robotControlPos.RemoveAt(index);
         }
         #endregion
     }
